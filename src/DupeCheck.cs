@@ -161,7 +161,7 @@ namespace ZalleDor
             string SQLCommand = "";
             SQLCommand = "SELECT * FROM tblcontacts where fldCall = '" + Quote(CallToCheck) + "'";
             DataSet ds;
-            ds = AccessDatabaseManager.GetDatasetResetCounter(MainWorker.userPathFile, SQLCommand);
+            ds = AccessDatabaseManager.GetDatasetResetCounter("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + MainWorker.userPathFile, SQLCommand);
             string strTimeOn = ds.Tables[0].Rows[0].ItemArray[3].ToString() + " at ";
             string strDateOn = ds.Tables[0].Rows[0].ItemArray[16].ToString();
             string TimeOff = ds.Tables[0].Rows[0].ItemArray[63].ToString();

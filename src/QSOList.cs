@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ZalleDor
+{
+    class QSOList
+    {
+        public static List<VariablesQSORecord> QSOlist = new List<VariablesQSORecord>();  //The whole log in memory.
+    }
+}

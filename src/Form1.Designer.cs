@@ -354,7 +354,7 @@ namespace ZalleDor
         internal System.Windows.Forms.ToolStripMenuItem resetToLightThemeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem logToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem removeAllDuplicatesToolStripMenuItem;
-        private System.Windows.Forms.Label lblEntryCall;
+        internal System.Windows.Forms.Label lblEntryCall;
         internal System.Windows.Forms.TextBox txtEntryCall;
         private System.Windows.Forms.Label lblEntryBand;
         internal System.Windows.Forms.ComboBox txtEntryBand;

@@ -20,7 +20,7 @@ namespace ZalleDor
             {
                 foreach (string column in "Rec# Call Band Mode Date Time Sent Rcvd Sec".Split(' '))
                 {
-                    l.Columns.Add(column, 62);
+                    l.Columns.Add(column, column == "Date" ? 80 : 60);
                 }
             }
         }

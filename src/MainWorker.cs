@@ -133,7 +133,6 @@ namespace ZalleDor
             {
                 string[] nameValue = line.Split(new char[] { '=' }, 2);
                 FieldInfo fi = typeof(Variables).GetField(nameValue[0]);
-                if (fi == null || nameValue.Length < 2) continue;
                 if (fi.FieldType == typeof(Color)) fi.SetValue(null, StringFunctions.StringToColor(nameValue[1]));
                 if (fi.FieldType == typeof(Font)) fi.SetValue(null, fontConverter.ConvertFromInvariantString(nameValue[1]));
                 if (fi.FieldType == typeof(bool)) fi.SetValue(null, bool.Parse(nameValue[1]));

@@ -15,99 +15,99 @@ namespace ZalleDor
             {
                 if (c is TextBox)
                 {
-                    TextBox a = (TextBox)c;
-                    if (a.Name.StartsWith("txtEntry"))
+                    TextBox textBox = (TextBox)c;
+                    if (textBox.Name.StartsWith("txtEntry"))
                     {
-                        a.ForeColor = Variables.TextBoxForeColor;
-                        a.BackColor = Variables.TextBoxBackColor;
-                        if (adjustFonts) a.Font = Variables.TextBoxFont; //Suppress font  changes when in small dialog.
+                        textBox.ForeColor = Variables.TextBoxForeColor;
+                        textBox.BackColor = Variables.TextBoxBackColor;
+                        if (adjustFonts) textBox.Font = Variables.TextBoxFont; //Suppress font  changes when in small dialog.
                         if (c == f.ActiveControl)
                         {
-                            a.BackColor = Variables.ActiveTextBoxBackColor;
+                            textBox.BackColor = Variables.ActiveTextBoxBackColor;
                         }
                     }
-                    if (a.Name == "txtPrefix")
+                    if (textBox.Name == "txtPrefix")
                     {
-                        a.ForeColor = Variables.MultiplierColorWorked;
-                        a.BackColor = Variables.FormColor;
+                        textBox.ForeColor = Variables.MultiplierColorWorked;
+                        textBox.BackColor = Variables.FormColor;
                     }
                 }
                 if (c is ComboBox)
                 {
-                    ComboBox b = (ComboBox)c;
-                    if (b.Name.StartsWith("txtEntry"))
+                    ComboBox comboBox = (ComboBox)c;
+                    if (comboBox.Name.StartsWith("txtEntry"))
                     {
-                        b.ForeColor = Variables.TextBoxForeColor;
-                        b.BackColor = Variables.TextBoxBackColor;
+                        comboBox.ForeColor = Variables.TextBoxForeColor;
+                        comboBox.BackColor = Variables.TextBoxBackColor;
                     }
                 }
                 if (c is System.Windows.Forms.ListView)
                 {
-                    System.Windows.Forms.ListView d = (System.Windows.Forms.ListView)c;
-                    if (d.Name.StartsWith("listView"))
+                    System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)c;
+                    if (listView.Name.StartsWith("listView"))
                     {
-                        d.ForeColor = Variables.MainListForecolor;
-                        d.BackColor = Variables.MainListBackcolor;
+                        listView.ForeColor = Variables.MainListForecolor;
+                        listView.BackColor = Variables.MainListBackcolor;
                     }
                     else  //Catch DX List view
                     {
-                        d.ForeColor = Variables.DXListForecolor;
-                        d.BackColor = Variables.DXListBackcolor;
+                        listView.ForeColor = Variables.DXListForecolor;
+                        listView.BackColor = Variables.DXListBackcolor;
                     }
                 }
                 if (c is System.Windows.Forms.ListBox)
                 {
-                    System.Windows.Forms.ListBox e = (System.Windows.Forms.ListBox)c;  //Multiplier zone list
-                    e.ForeColor = Variables.MultiplierColorWorked;
-                    e.BackColor = Variables.FormColor;
+                    System.Windows.Forms.ListBox listBox = (System.Windows.Forms.ListBox)c;  //Multiplier zone list
+                    listBox.ForeColor = Variables.MultiplierColorWorked;
+                    listBox.BackColor = Variables.FormColor;
                     if (Variables.FormColor == StringFunctions.StringToColor("240,240,240"))
                     {
-                        e.BackColor = Color.WhiteSmoke; //Which has one pixel deviation on main form border
+                        listBox.BackColor = Color.WhiteSmoke; //Which has one pixel deviation on main form border
                     }
                 }
                 if (c is System.Windows.Forms.Button)
                 {
-                    System.Windows.Forms.Button g = (System.Windows.Forms.Button)c;  //Main screen action buttons
-                    if ((g.Name != "btnEdit") && (g.Name != "btnDelete"))
+                    System.Windows.Forms.Button button = (System.Windows.Forms.Button)c;  //Main screen action buttons
+                    if ((button.Name != "btnEdit") && (button.Name != "btnDelete"))
                     {
-                        g.ForeColor = Variables.btnForecolor;
-                        g.BackColor = Variables.btnBackcolor;
-                        if (g.BackColor == Variables.FormColor && Variables.FormColor == StringFunctions.StringToColor("240,240,240"))
+                        button.ForeColor = Variables.btnForecolor;
+                        button.BackColor = Variables.btnBackcolor;
+                        if (button.BackColor == Variables.FormColor && Variables.FormColor == StringFunctions.StringToColor("240,240,240"))
                         {
-                            g.UseVisualStyleBackColor = true;
+                            button.UseVisualStyleBackColor = true;
                         }
                     }
                 }
                 if (c is System.Windows.Forms.Label)
                 {
-                    System.Windows.Forms.Label i = (System.Windows.Forms.Label)c;
+                    System.Windows.Forms.Label label = (System.Windows.Forms.Label)c;
                     bool found = false;
-                    if (i.Name.StartsWith("lblEntry") || i.Name.StartsWith("lblListedItems"))
+                    if (label.Name.StartsWith("lblEntry") || label.Name.StartsWith("lblListedItems"))
                     {
-                        i.ForeColor = Variables.LabelForeColor;
-                        i.BackColor = Variables.LabelBackColor;
+                        label.ForeColor = Variables.LabelForeColor;
+                        label.BackColor = Variables.LabelBackColor;
                         found = true;
                     }
-                    if (i.Name.StartsWith("lblSmallDialogue")) found = true; //Ignore dialog labels.
-                    if (i.Name.StartsWith("lblPossibleDuplicates"))
+                    if (label.Name.StartsWith("lblSmallDialogue")) found = true; //Ignore dialog labels.
+                    if (label.Name.StartsWith("lblPossibleDuplicates"))
                     {
-                        i.BackColor = Variables.FormColor;
+                        label.BackColor = Variables.FormColor;
                         found = true;
                     }
                     // ^^^^^above are labels that need no processing.
                     if (!found)
                     {
-                        if (!i.Name.StartsWith("lblSec") && !i.Name.StartsWith("lblDialogue") && !i.Name.StartsWith("lblNew") && !i.Name.StartsWith("lblNew2"))
+                        if (!label.Name.StartsWith("lblSec") && !label.Name.StartsWith("lblDialogue") && !label.Name.StartsWith("lblNew") && !label.Name.StartsWith("lblNew2"))
                         {
-                            i.ForeColor = Variables.LabelOtherForeColor;
-                            i.BackColor = Variables.LabelOtherBackColor;
-                            if ((i.Width == 1) || (i.Height == 1)) i.BackColor = Variables.FormForeColor;  //Separator label in Bands&Modes Dialog Box
-                            if ((i.AutoSize && !i.Name.StartsWith("lblSec"))
-                                || (i.Text == "Band:" || i.Text == "Mode:" || i.Name == "lblTimeUTC" || i.Name == "lblTimeRegular" || i.Name == "lblAMPM" ||
-                                i.Text == "UTC" || i.Text.StartsWith("Multipliers") || i.Text.StartsWith("Score = M") || i.Text.StartsWith("Total Score = QSOs X")))
+                            label.ForeColor = Variables.LabelOtherForeColor;
+                            label.BackColor = Variables.LabelOtherBackColor;
+                            if ((label.Width == 1) || (label.Height == 1)) label.BackColor = Variables.FormForeColor;  //Separator label in Bands&Modes Dialog Box
+                            if ((label.AutoSize && !label.Name.StartsWith("lblSec"))
+                                || (label.Text == "Band:" || label.Text == "Mode:" || label.Name == "lblTimeUTC" || label.Name == "lblTimeRegular" || label.Name == "lblAMPM" ||
+                                label.Text == "UTC" || label.Text.StartsWith("Multipliers") || label.Text.StartsWith("Score = M") || label.Text.StartsWith("Total Score = QSOs X")))
                             {
-                                i.ForeColor = Variables.FormForeColor;
-                                i.BackColor = Variables.FormColor;
+                                label.ForeColor = Variables.FormForeColor;
+                                label.BackColor = Variables.FormColor;
                             }
 
                         }
@@ -115,26 +115,26 @@ namespace ZalleDor
                 }
                 if (c is CheckBox)
                 {
-                    System.Windows.Forms.CheckBox j = (System.Windows.Forms.CheckBox)c;
-                    j.ForeColor = Variables.LabelOtherForeColor;
-                    j.BackColor = Variables.LabelOtherBackColor;
-                    if (j.Name.StartsWith("chkViewBandsModes"))
+                    System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)c;
+                    checkBox.ForeColor = Variables.LabelOtherForeColor;
+                    checkBox.BackColor = Variables.LabelOtherBackColor;
+                    if (checkBox.Name.StartsWith("chkViewBandsModes"))
                     {
-                        j.ForeColor = Variables.FormForeColor;
-                        j.BackColor = Variables.FormColor;
+                        checkBox.ForeColor = Variables.FormForeColor;
+                        checkBox.BackColor = Variables.FormColor;
                     }
                 }
                 if (c is System.Windows.Forms.RadioButton)
                 {
-                    System.Windows.Forms.RadioButton k = (System.Windows.Forms.RadioButton)c;
-                    k.ForeColor = Variables.LabelOtherForeColor;
-                    k.BackColor = Variables.LabelOtherBackColor;
+                    System.Windows.Forms.RadioButton radioButton = (System.Windows.Forms.RadioButton)c;
+                    radioButton.ForeColor = Variables.LabelOtherForeColor;
+                    radioButton.BackColor = Variables.LabelOtherBackColor;
                 }
                 if (c is System.Windows.Forms.MenuStrip)
                 {
-                    MenuStrip l = (System.Windows.Forms.MenuStrip)c;
-                    l.ForeColor = Variables.FormForeColor;
-                    l.BackColor = Variables.FormColor;
+                    MenuStrip menuStrip = (System.Windows.Forms.MenuStrip)c;
+                    menuStrip.ForeColor = Variables.FormForeColor;
+                    menuStrip.BackColor = Variables.FormColor;
                 }
             }
             f.Visible = false;  //Hide while changing the form color.

@@ -125,17 +125,17 @@ namespace ZalleDor
             {
                 if (CallToCheck.Length > 0)
                 {
-                    bool ExactMatch = true;  //A single call is matched on any portion; several calls are matched exactly.
+                    bool MatchAnyPortion = true;  //A single call is matched on any portion; several calls are matched exactly.
 
                     string[] CallParts = CallToCheck.Split(' ');
-                    if (CallParts.Length > 1) ExactMatch = false;
+                    if (CallParts.Length > 1) MatchAnyPortion = false;
 
                     QSOListTemp.QSOlistTemp.Clear();
 
                     for (int i = CallParts.Length - 1; i > -1; i--)
                         foreach (VariablesQSORecord qso in QSOList.QSOlist)
                         {
-                            if (ExactMatch)
+                            if (MatchAnyPortion)
                             {
                                 if (qso.fldCall.IndexOf(CallParts[i]) > -1)
                                 {

@@ -162,17 +162,17 @@ namespace ZalleDor
             SQLCommand = "SELECT * FROM tblcontacts where fldCall = '" + Quote(CallToCheck) + "'";
             DataSet ds;
             ds = AccessDatabaseManager.GetDatasetResetCounter("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + MainWorker.userPathFile, SQLCommand);
-            string strTimeOn = ds.Tables[0].Rows[0].ItemArray[3].ToString() + " at ";
+            string strCallAt = ds.Tables[0].Rows[0].ItemArray[3].ToString() + " at ";
             string strDateOn = ds.Tables[0].Rows[0].ItemArray[16].ToString();
-            string TimeOff = ds.Tables[0].Rows[0].ItemArray[63].ToString();
+            string TimeOn = ds.Tables[0].Rows[0].ItemArray[63].ToString();
             DateTime OutDateTime = Convert.ToDateTime("1900-01-01");
-            if (DateTime.TryParse(strDateOn + " " + TimeOff, out OutDateTime))
+            if (DateTime.TryParse(strDateOn + " " + TimeOn, out OutDateTime))
             {
                 strDateOn = OutDateTime.ToString("M/dd H:mm");
             }
             string BandMode = ds.Tables[0].Rows[0].ItemArray[2].ToString() + " " + ds.Tables[0].Rows[0].ItemArray[29].ToString();
             int RecordNumber = Convert.ToInt32(ds.Tables[0].Rows[0].ItemArray[65]);
-            string msg = "Duplicate!  " + strTimeOn + strDateOn + " on " + BandMode + ", Rec# " + RecordNumber.ToString();
+            string msg = "Duplicate!  " + strCallAt + strDateOn + " on " + BandMode + ", Rec# " + RecordNumber.ToString();
             ds.Dispose();
             return msg;
         }
@@ -234,18 +234,18 @@ namespace ZalleDor
                         {
                             if (qso.fldCall == CallToCheck)
                             {
-                                string strTimeOn = qso.fldCall + " at ";
+                                string strCallAt = qso.fldCall + " at ";
                                 string strDateOn = qso.fldDateStr;
-                                string TimeOff = qso.fldTimeOnStr;
+                                string TimeOn = qso.fldTimeOnStr;
                                 DateTime OutDateTime = Convert.ToDateTime("1900-01-01");
-                                if (DateTime.TryParse(strDateOn + " " + TimeOff, out OutDateTime))
+                                if (DateTime.TryParse(strDateOn + " " + TimeOn, out OutDateTime))
                                 {
                                     strDateOn = OutDateTime.ToString("M/dd H:mm");
                                 }
                                 string BandMode = qso.fldBand + " " + qso.fldModeContest;
                                 int RecordNumber = qso.fldPrimaryKey;
 
-                                DupeList = "Duplicate!  " + strTimeOn + strDateOn + " on " + BandMode + "\r\nRec# " + RecordNumber.ToString();
+                                DupeList = "Duplicate!  " + strCallAt + strDateOn + " on " + BandMode + "\r\nRec# " + RecordNumber.ToString();
 
                                 int val = 0;
                                 string Serials = "";

@@ -288,9 +288,7 @@ namespace ZalleDor
 
         static private bool OtherCriteriaForDupesFromList(VariablesQSORecord qso, string CallToCheck)
         {
-            bool OtherCriteriaMet = false;
-            OtherCriteriaMet = true;
-            return OtherCriteriaMet;
+            return true;
         }
     }
 }

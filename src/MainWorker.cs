@@ -52,7 +52,7 @@ namespace ZalleDor
             }
         }
 
-        public static void AddRecord(VariablesQSORecord qso, int mode)  //mode is needed by no job here.
+        public static void AddRecord(VariablesQSORecord qso, int mode)  //mode is not used: every record is added alike.
         {
             Dictionary<string, object> values = new Dictionary<string, object>
             {
